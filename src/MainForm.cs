@@ -10,6 +10,148 @@ namespace DMS_v2
 {
     public partial class MainForm : System.Windows.Forms.Form
     {
+      private String conn_MEDN = "server=localhost;database=MEDINETXDB;uid=dms;pwd=dms;";
+
+      public MainForm()
+      {
+          InitializeComponent();
+          ReadFile();
+      }
+
+      private void showMessage(String text)
+      {
+          lblMessage.Text = text;
+      }
+
+      private void toggleMainInterfaces(bool status)
+      {
+          currDoctorID.Visible = status;
+          currDoctorName.Visible = status;
+          clinicCode.Visible = status;
+          btnLogout.Visible = status;
+          gridQueue.Visible = status;
+          btnSelectPatient.Visible = status;
+          btnRefreshPatList.Visible = status;
+          timeUpdateQueue.Enabled = status;
+      }
+
+      private void clearAll()
+      {
+          gridQueue.DataSource = null;
+          ctlPatientDetails.Visible = false;
+          REGISTRATION_ID.Text = "";
+          currDoctorID.Text = "";
+          currDoctorName.Text = "";
+          clinicCode.Text = "";
+      }
+
+      private void BtnLoginClick(object sender, EventArgs e)
+      {
+          bool found = false;
+          try
+          {
+              using (MySqlConnection conn = new MySqlConnection(conn_MEDN))
+              {
+                  MySqlCommand cmd = conn.CreateCommand();
+                  conn.Open();
+                  cmd.CommandText = "SELECT DOCTOR_ID, NAME, CLINIC_CODE FROM DOCTOR WHERE USERNAME = @username AND PASSWORD = SHA2(@password, 256)";
+                  cmd.Parameters.AddWithValue("@username", txtUsername.Text);
+                  cmd.Parameters.AddWithValue("@password", txtPassword.Text);
+                  using (MySqlDataReader dr = cmd.ExecuteReader())
+                  {
+                      if (dr.Read())
+                      {
+                          currDoctorID.Text = dr["DOCTOR_ID"].ToString();
+                          currDoctorName.Text = dr["NAME"].ToString();
+                          clinicCode.Text = dr["CLINIC_CODE"].ToString();
+                          found = true;
+                      }
+                  }
+              }
+          }
+          catch
+          {
+              showMessage("Cannot reach the database.");
+              return;
+          }
+
+          if (found)
+          {
+              recordDoctorLog(txtSlotID.Text, "in");
+              toggleMainInterfaces(true);
+              ctlLoginBox.Visible = false;
+              showMessage("Logged in as " + currDoctorName.Text + ".");
+              updateQueueList();
+          }
+          else
+          {
+              showMessage("Wrong username or password.");
+          }
+      }
+
+      private void recordDoctorLog(String slot, String status)
+      {
+          try
+          {
+              using (MySqlConnection conn = new MySqlConnection(conn_MEDN))
+              {
+                  MySqlCommand cmd = conn.CreateCommand();
+                  conn.Open();
+                  cmd.CommandText = "INSERT INTO DOCTOR_LOG (DOCTOR_ID, SLOT_ID, STATUS, LOG_DATETIME) VALUES (@doctor_id, @slot, @status, NOW())";
+                  cmd.Parameters.AddWithValue("@doctor_id", currDoctorID.Text);
+                  cmd.Parameters.AddWithValue("@slot", slot);
+                  cmd.Parameters.AddWithValue("@status", status);
+                  cmd.ExecuteNonQuery();
+              }
+          }
+          catch { }
+      }
+
+      private void updateQueueList()
+      {
+          ArrayList result = new ArrayList();
+          try
+          {
+              using (MySqlConnection conn = new MySqlConnection(conn_MEDN))
+              {
+                  MySqlCommand cmd = conn.CreateCommand();
+                  conn.Open();
+                  cmd.CommandText = "SELECT REGISTRATION.REGISTRATION_ID, CONSULTATION.DONE_STATUS, DATE_FORMAT(REGISTRATION.REGISTER_TIME,'%d/%m/%Y') AS REG_DATE, DATE_FORMAT(REGISTRATION.REGISTER_TIME,'%H:%i:%s') AS REG_TIME, PATIENT.NAME, PATIENT.PATREGNO, CONSULTATION.DOCTOR_NAME, REGISTRATION.PAYMASTER_CODE FROM PATIENT, REGISTRATION LEFT JOIN CONSULTATION ON CONSULTATION.REGISTRATION_ID = REGISTRATION.REGISTRATION_ID WHERE PATIENT.PATREGNO = REGISTRATION.PATREGNO AND REGISTRATION.CLINIC_CODE = @clinic_code AND DATE(REGISTRATION.REGISTER_TIME) = CURDATE() ORDER BY REGISTRATION.REGISTER_TIME";
+                  cmd.Parameters.AddWithValue("@clinic_code", clinicCode.Text);
+                  using (MySqlDataReader dr = cmd.ExecuteReader())
+                  {
+                      while (dr.Read())
+                      {
+                          // As in selectPatient, only "T" counts as done.
+                          result.Add(new queue(
+                              dr["REGISTRATION_ID"].ToString(),
+                              dr["DONE_STATUS"].ToString() == "T" ? "DONE" : "WAITING",
+                              dr["REG_DATE"].ToString(),
+                              dr["REG_TIME"].ToString(),
+                              dr["NAME"].ToString(),
+                              dr["PATREGNO"].ToString(),
+                              dr["DOCTOR_NAME"].ToString(),
+                              dr["PAYMASTER_CODE"].ToString()
+                              ));
+                      }
+                  }
+              }
+          }
+          catch
+          {
+              showMessage("Cannot update patient listing.");
+              return;
+          }
+
+          // Today's list only grows at its end, so the row the doctor had picked stays picked.
+          int row = gridQueue.CurrentCellAddress.Y;
+          gridQueue.DataSource = new BindingSource(result, null);
+          if (row >= 0 && row < gridQueue.Rows.Count)
+          {
+              gridQueue.CurrentCell = gridQueue.Rows[row].Cells[0];
+          }
+      }
+
       private void selectPatient(String reg_id)
         {
 
@@ -174,7 +316,7 @@ namespace DMS_v2
       {
           // Resets the referral form to the first department and the default target before a new
           // patient's referral is entered.
-          radRefHospen.Checked = true;
+          radRefRendatix.Checked = true;
           referTOHOSPENDEPT.SelectedIndex = 0;
           referTODEPT.Text = "";
           referTOHOSPITAL.Text = "";
