@@ -381,8 +381,8 @@ namespace DMS_v2
 			string prevDate = gridPrevBill.Rows[gridPrevBill.CurrentRow.Index].Cells[0].FormattedValue.ToString();
 			string prevDoctor = gridPrevBill.Rows[gridPrevBill.CurrentRow.Index].Cells[1].FormattedValue.ToString();
 
-			if (!showPrevCons(prevDate, prevDoctor, "CALVOTORXDB")) {
-				showPrevCons(prevDate, prevDoctor, "CALVOTORXDB_BACKUP");
+			if (!showPrevCons(prevDate, prevDoctor, "MEDINETXDB")) {
+				showPrevCons(prevDate, prevDoctor, "MEDINETXDB_BACKUP");
 			}
 		}
 		void CtlPatientDetailsSelectedIndexChanged(object sender, System.EventArgs e)

@@ -16,6 +16,45 @@ namespace DMS_v2
       {
           InitializeComponent();
           ReadFile();
+          fillLists();
+      }
+
+      /// <summary>
+      /// Fills the country combos and the hospital's departments once, for every patient.
+      /// </summary>
+      private void fillLists()
+      {
+          try
+          {
+              using (MySqlConnection conn = new MySqlConnection(conn_MEDN))
+              {
+                  using (MySqlCommand cmd = conn.CreateCommand())
+                  {
+                      conn.Open();
+                      cmd.CommandText = "SELECT NAME, CODE FROM COUNTRY ORDER BY NAME";
+                      using (MySqlDataReader dr = cmd.ExecuteReader())
+                      {
+                          while (dr.Read())
+                          {
+                              country c = new country(dr["NAME"].ToString(), dr["CODE"].ToString());
+                              patientCOUNTRY.Items.Add(c);
+                              patientNATIONALITY.Items.Add(c);
+                          }
+                      }
+
+                      cmd.CommandText = "SELECT DEPARTMENT.NAME, HOSPITAL_DEPARTMENT.HOSPITAL_DEPT_ID FROM DEPARTMENT, HOSPITAL_DEPARTMENT WHERE HOSPITAL_DEPARTMENT.HOSP_CODE = @hosp_code AND HOSPITAL_DEPARTMENT.DEPT_CODE = DEPARTMENT.DEPT_CODE ORDER BY DEPARTMENT.NAME";
+                      cmd.Parameters.AddWithValue("@hosp_code", "RENDATIX");
+                      using (MySqlDataReader dr = cmd.ExecuteReader())
+                      {
+                          while (dr.Read())
+                          {
+                              referTOHOSPENDEPT.Items.Add(new record(dr["NAME"].ToString(), dr["HOSPITAL_DEPT_ID"].ToString()));
+                          }
+                      }
+                  }
+              }
+          }
+          catch { }
       }
 
       private void showMessage(String text)

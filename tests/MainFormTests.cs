@@ -174,5 +174,102 @@ namespace DMS_v2.Tests
 			Assert.Equal("", Text("currDoctorName"));
 			Assert.Equal(new[] { "Information" }, boxes);
 		}
+
+		// A hospital department (selecting a patient resets the referral to the first one), two
+		// countries and today's registration 20 of patient P1 with panel PN1 at KL01.
+		void SeedRegistration(string idColumn, string id)
+		{
+			Sql("INSERT INTO COUNTRY VALUES ('MY', 'MALAYSIA'), ('SG', 'SINGAPORE')");
+			Sql("INSERT INTO DEPARTMENT VALUES ('CARD', 'CARDIOLOGY')");
+			Sql("INSERT INTO HOSPITAL_DEPARTMENT VALUES (5, 'RENDATIX', 'CARD')");
+			Sql("INSERT INTO PATIENT (PATREGNO, NAME, COUNTRY, NATIONALITY, " + idColumn + ") VALUES ('P1', 'ALI', 'SG', 'MY', @0)", id);
+			Sql("INSERT INTO REGISTRATION VALUES (20, 'P1', 'KL01', NOW(), 'PN1', 'ACME')");
+			Sql("INSERT INTO CLINIC VALUES ('KL01', 'KLINIK KL', 'T')");
+		}
+
+		void Select(int row)
+		{
+			C<DataGridView>("gridQueue").CurrentCell = C<DataGridView>("gridQueue").Rows[row].Cells[0];
+			Click("btnSelectPatient");
+		}
+
+		void Tab(int index)
+		{
+			C<TabControl>("ctlPatientDetails").SelectedIndex = index;
+			Application.DoEvents();
+		}
+
+		[Fact]
+		public void SelectingARegistrationShowsThePatientConsultationPanelAndCurrentBillItems()
+		{
+			SeedRegistration("NRIC", "800101-14-5555");
+			Sql("INSERT INTO CONSULTATION VALUES (20, 'DR AMINAH', 'urti', 'T', NOW())");
+			Sql("INSERT INTO BILL (BILL_REG_NO, CLINIC_CODE, REGISTRATION_ID, PATREGNO, BILL_DATETIME) VALUES ('B1', 'KL01', 20, 'P1', NOW())");
+			Sql("INSERT INTO MASTER_TRANS_ITEM VALUES ('PCM', 'PARACETAMOL', 'MED', 10, 'TAB'), ('CON', 'CONSULTATION', 'CD', 1, ''), ('DSC', 'DISCOUNT', 'DIS', 1, '')");
+			Sql("INSERT INTO BILL_ITEM VALUES ('KL01', 'B1', 1, NOW(), 'CON', 1), ('KL01', 'B1', 2, NOW(), 'PCM', 2), ('KL01', 'B1', 3, NOW(), 'DSC', 1)");
+			Sql("INSERT INTO PANEL (PANEL_CODE, NAME, CITY) VALUES ('PN1', 'ACME SDN BHD', 'KUALA LUMPUR')");
+			Sql("INSERT INTO COMPANY_PANEL_OPTION VALUES ('COVERAGES', 'OUTPATIENT', 'OUTPATIENT'), ('COVERAGES', 'DENTAL', 'DENTAL')");
+			Sql("ALTER TABLE COVERAGES ADD COLUMN IF NOT EXISTS OUTPATIENT CHAR(1), ADD COLUMN IF NOT EXISTS DENTAL CHAR(1)");
+			Sql("INSERT INTO COVERAGES (PANEL_CODE, OUTPATIENT, DENTAL) VALUES ('PN1', 'T', 'F')");
+			Start();
+			LogIn();
+			Select(0);
+			Assert.True(C<TabControl>("ctlPatientDetails").Visible);
+			Assert.Equal("20 ALI NRIC No : 800101-14-5555 SINGAPORE MALAYSIA DONE URTI PN1 ACME", string.Join(" ", new[] { "REGISTRATION_ID",
+				"patientNAME", "lblID", "patientID", "patientCOUNTRY", "patientNATIONALITY", "txtConsStatus", "consDIAGNOSIS", "panelCode", "panelNameFront" }.Select(Text)));
+			Assert.Equal(new[] { "PARACETAMOL 10 x 2 TAB" }, Rows(C<DataGridView>("gridCurrBillItem"), 5, 6));
+
+			Click("btnPanelDetail");
+			Assert.Equal(3, C<TabControl>("ctlPatientDetails").SelectedIndex);
+			Assert.Equal("ACME SDN BHD", Text("panelName"));
+			Assert.Equal("OUTPATIENT ", Text("txtCoverage"));
+			Tab(0);
+			Click("btnPatientDetail");
+			Assert.Equal(2, C<TabControl>("ctlPatientDetails").SelectedIndex);
+		}
+
+		[Fact]
+		public void TheIdLabelFollowsTheKindOfIdAndAConsultationWithoutDoneIsWaiting()
+		{
+			SeedRegistration("OTHER_ID", "X-1");
+			Sql("INSERT INTO PATIENT (PATREGNO, NAME, PASSPORT_NO) VALUES ('P2', 'BEN', 'E123')");
+			Sql("INSERT INTO REGISTRATION (REGISTRATION_ID, PATREGNO, CLINIC_CODE, REGISTER_TIME) VALUES (21, 'P2', 'KL01', NOW() + INTERVAL 1 SECOND)");
+			Start();
+			LogIn();
+			Select(0);
+			Assert.Equal("Other ID : X-1 WAITING..", Text("lblID") + " " + Text("patientID") + " " + Text("txtConsStatus"));
+			Select(1);
+			Assert.Equal("Passport No : E123 ", Text("lblID") + " " + Text("patientID") + " " + Text("patientCOUNTRY"));
+		}
+
+		[Fact]
+		public void BillHistoryListsArchivedThenLiveBillsAndOpensEachEarlierVisit()
+		{
+			SeedRegistration("NRIC", "1");
+			Sql("INSERT INTO MEDINETXDB_BACKUP.CLINIC VALUES ('KL01', 'KLINIK KL', 'T')");
+			Sql("INSERT INTO MEDINETXDB_BACKUP.BILL VALUES ('B1', 'KL01', 'G', 7, 'P1', '2026-03-01 10:00', '10:00', 'fever', 'R1')");
+			Sql("INSERT INTO MEDINETXDB_BACKUP.MEDICALCERT VALUES ('G', 'KL01', 'R1', '2026-03-01', '2026-03-03')");
+			Sql("INSERT INTO MEDINETXDB_BACKUP.MASTER_TRANS_ITEM VALUES ('PCM', 'PARACETAMOL', 'MED', 10, 'TAB')");
+			Sql("INSERT INTO MEDINETXDB_BACKUP.BILL_ITEM VALUES ('KL01', 'B1', 1, '2026-03-01', 'PCM', 1)");
+			Sql("INSERT INTO BILL VALUES ('B2', 'KL01', 'G', 8, 'P1', '2025-01-01 09:00', '09:00', 'cough', NULL)");
+			Sql("INSERT INTO CONSULTATION VALUES (8, 'DR AMINAH', 'urti', 'T', NULL)");
+			Sql("INSERT INTO MASTER_TRANS_ITEM VALUES ('AMX', 'AMOXICILLIN', 'MED', 21, 'CAP')");
+			Sql("INSERT INTO BILL_ITEM VALUES ('KL01', 'B2', 1, '2025-01-01', 'AMX', 1)");
+			Start();
+			LogIn();
+			Select(0);
+			Tab(1);
+			DataGridView bills = C<DataGridView>("gridPrevBill");
+			Assert.Equal(new[] { "B1 01/03/2026 FEVER 3 day", "B2 01/01/2025 URTI -" }, Rows(bills, 0, 2, 4, 5));
+
+			bills.CurrentCell = bills.Rows[1].Cells[2];
+			Click("btnShowPrevCons");
+			Assert.Equal("URTI DR AMINAH KLINIK KL", Text("txtPrevConsDiagnosis") + " " + Text("txtPrevConsDoctor") + " " + Text("txtPrevConsClinic"));
+			Assert.Equal(new[] { "AMOXICILLIN" }, Rows(C<DataGridView>("gridPrevBillItem"), 5));
+
+			typeof(MainForm).GetMethod("GridBillCellContentDoubleClick", Members).Invoke(form, new object[] { bills, new DataGridViewCellEventArgs(2, 0) });
+			Assert.Equal("FEVER 10:00:00", Text("txtPrevConsDiagnosis") + " " + Text("txtPrevConsDateTime"));
+			Assert.Equal(new[] { "PARACETAMOL" }, Rows(C<DataGridView>("gridPrevBillItem"), 5));
+		}
 	}
 }
