@@ -917,6 +917,7 @@ namespace DMS_v2
 			this.btnUpdateDiagnosis.Name = "btnUpdateDiagnosis";
 			this.btnUpdateDiagnosis.Size = new System.Drawing.Size(110, 23);
 			this.btnUpdateDiagnosis.Text = "Update Diagnosis";
+			this.btnUpdateDiagnosis.Click += new System.EventHandler(this.BtnUpdateDiagnosisClick);
 			this.label14.AutoSize = true;
 			this.label14.Location = new System.Drawing.Point(10, 102);
 			this.label14.Text = "Bill Diagnosis";

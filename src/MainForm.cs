@@ -343,6 +343,33 @@ namespace DMS_v2
             }
         }
 
+      private void BtnUpdateDiagnosisClick(object sender, EventArgs e)
+      {
+          try
+          {
+              using (MySqlConnection conn = new MySqlConnection(conn_MEDN))
+              {
+                  MySqlCommand cmd = conn.CreateCommand();
+                  conn.Open();
+                  cmd.CommandText = "UPDATE CONSULTATION SET DIAGNOSIS = @diagnosis WHERE REGISTRATION_ID = @reg_id";
+                  cmd.Parameters.AddWithValue("@diagnosis", consDIAGNOSIS.Text);
+                  cmd.Parameters.AddWithValue("@reg_id", REGISTRATION_ID.Text);
+                  if (cmd.ExecuteNonQuery() > 0)
+                  {
+                      showMessage("Diagnosis updated.");
+                  }
+                  else
+                  {
+                      showMessage("No consultation to update for this registration.");
+                  }
+              }
+          }
+          catch
+          {
+              showMessage("Diagnosis update failed.");
+          }
+      }
+
       private void clearPanel()
         {
             panelName.Text = "";

@@ -271,5 +271,24 @@ namespace DMS_v2.Tests
 			Assert.Equal("FEVER 10:00:00", Text("txtPrevConsDiagnosis") + " " + Text("txtPrevConsDateTime"));
 			Assert.Equal(new[] { "PARACETAMOL" }, Rows(C<DataGridView>("gridPrevBillItem"), 5));
 		}
+
+		[Fact]
+		public void TheDoctorUpdatesADiagnosisOnlyOfAConsultationOfNoOtherDoctor()
+		{
+			SeedRegistration("NRIC", "1");
+			Sql("INSERT INTO REGISTRATION (REGISTRATION_ID, PATREGNO, CLINIC_CODE, REGISTER_TIME) VALUES (21, 'P1', 'KL01', NOW() + INTERVAL 1 SECOND)");
+			Sql("INSERT INTO CONSULTATION VALUES (20, '', 'fever', NULL, NULL), (21, 'DR WONG', 'cough', NULL, NULL)");
+			Start();
+			LogIn();
+			Select(0);
+			C<TextBox>("consDIAGNOSIS").Text = "Dengue fever";
+			Click("btnUpdateDiagnosis");
+			Assert.Equal("Diagnosis updated.", Text("lblMessage"));
+			Select(1);
+			Assert.False(C<Button>("btnUpdateDiagnosis").Enabled);
+			Select(0);
+			Assert.Equal("DENGUE FEVER", Text("consDIAGNOSIS"));
+			Assert.Equal(new[] { "cough" }, Query("SELECT DIAGNOSIS FROM CONSULTATION WHERE REGISTRATION_ID = 21"));
+		}
 	}
 }
