@@ -233,6 +233,43 @@ namespace DMS_v2
 			btnSaveLetter.Enabled = status;
 			btnPrintLetter.Enabled = status;
 		}
+		void BtnSaveLetterClick(object sender, System.EventArgs e)
+		{
+			saveReferral();
+		}
+		void BtnPreviewLetterClick(object sender, System.EventArgs e)
+		{
+			previewReferral.ShowDialog();
+		}
+		void BtnPrintLetterClick(object sender, System.EventArgs e)
+		{
+			printReferral.Print();
+		}
+		
+		/// <summary>
+		/// Draws the letter inside the text area that option.txt gives: the paper is the clinic's
+		/// letterhead, so nothing else is drawn.
+		/// </summary>
+		void PrintReferralPrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+		{
+			string recipient;
+			if (radRefRendatix.Checked) {
+				DMS_v2.MainForm.record currRefDept = referTOHOSPENDEPT.SelectedItem as DMS_v2.MainForm.record;
+				DMS_v2.MainForm.record currRefDoctor = referTOHOSPENDOCTOR.SelectedItem as DMS_v2.MainForm.record;
+				recipient = getReceiptName(referTOHOSPENDOCTOR.Visible ? currRefDoctor.CODE : "", currRefDept.CODE);
+			} else {
+				recipient = referTODEPT.Text.ToUpper() + "\n" + referTOHOSPITAL.Text.ToUpper();
+			}
+			string letter = System.DateTime.Today.ToString("d MMM yyyy") + "\n\n" + recipient + "\n\n"
+				+ "Patient: " + patientNAME.Text + ", " + lblID.Text + " " + patientID.Text + "\n\n"
+				+ referCONTENTS.Text + "\n\n" + currDoctorName.Text;
+			System.Drawing.RectangleF area = new System.Drawing.RectangleF(
+				float.Parse(referralTextLeft.Text), float.Parse(referralTextTop.Text),
+				float.Parse(referralTextWidth.Text), float.Parse(referralTextHeight.Text));
+			using (System.Drawing.Font font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSerif, 11)) {
+				e.Graphics.DrawString(letter, font, System.Drawing.Brushes.Black, area);
+			}
+		}
 		void RadRefRendatixCheckedChanged(object sender, System.EventArgs e)
 		{
 			checkReferralTo();
@@ -422,6 +459,8 @@ namespace DMS_v2
 
 		private System.ComponentModel.IContainer components = null;
 		private System.Windows.Forms.Timer timeUpdateQueue;
+		private System.Drawing.Printing.PrintDocument printReferral;
+		private System.Windows.Forms.PrintPreviewDialog previewReferral;
 		private System.Windows.Forms.Label currDoctorID;
 		private System.Windows.Forms.Label currDoctorName;
 		private System.Windows.Forms.Label clinicCode;
@@ -578,6 +617,8 @@ namespace DMS_v2
 		{
 			this.components = new System.ComponentModel.Container();
 			this.timeUpdateQueue = new System.Windows.Forms.Timer(this.components);
+			this.printReferral = new System.Drawing.Printing.PrintDocument();
+			this.previewReferral = new System.Windows.Forms.PrintPreviewDialog();
 			this.currDoctorID = new System.Windows.Forms.Label();
 			this.currDoctorName = new System.Windows.Forms.Label();
 			this.clinicCode = new System.Windows.Forms.Label();
@@ -732,6 +773,9 @@ namespace DMS_v2
 			this.SuspendLayout();
 			this.timeUpdateQueue.Interval = 60000;
 			this.timeUpdateQueue.Tick += new System.EventHandler(this.TimeUpdateQueueTick);
+			this.printReferral.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.PrintReferralPrintPage);
+			this.previewReferral.Document = this.printReferral;
+			this.previewReferral.ClientSize = new System.Drawing.Size(600, 700);
 			this.currDoctorID.Location = new System.Drawing.Point(10, 12);
 			this.currDoctorID.Name = "currDoctorID";
 			this.currDoctorID.Size = new System.Drawing.Size(60, 20);
@@ -1279,20 +1323,23 @@ namespace DMS_v2
 			this.btnSaveLetter.Name = "btnSaveLetter";
 			this.btnSaveLetter.Size = new System.Drawing.Size(100, 28);
 			this.btnSaveLetter.Text = "Save";
+			this.btnSaveLetter.Click += new System.EventHandler(this.BtnSaveLetterClick);
 			this.btnPreviewLetter.Location = new System.Drawing.Point(200, 440);
 			this.btnPreviewLetter.Name = "btnPreviewLetter";
 			this.btnPreviewLetter.Size = new System.Drawing.Size(100, 28);
 			this.btnPreviewLetter.Text = "Preview";
+			this.btnPreviewLetter.Click += new System.EventHandler(this.BtnPreviewLetterClick);
 			this.btnPrintLetter.Location = new System.Drawing.Point(310, 440);
 			this.btnPrintLetter.Name = "btnPrintLetter";
 			this.btnPrintLetter.Size = new System.Drawing.Size(100, 28);
 			this.btnPrintLetter.Text = "Print";
+			this.btnPrintLetter.Click += new System.EventHandler(this.BtnPrintLetterClick);
 			this.referralPrintStatus.Location = new System.Drawing.Point(420, 446);
 			this.referralPrintStatus.Name = "referralPrintStatus";
 			this.referralPrintStatus.Size = new System.Drawing.Size(200, 20);
 			this.label49.AutoSize = true;
 			this.label49.Location = new System.Drawing.Point(10, 485);
-			this.label49.Text = "Print area on the letterhead, in 1/100 inch: top, left, width, height";
+			this.label49.Text = "Print area on the letterhead: top, left, width, height";
 			this.referralTextTop.Location = new System.Drawing.Point(90, 505);
 			this.referralTextTop.Name = "referralTextTop";
 			this.referralTextTop.Size = new System.Drawing.Size(60, 20);

@@ -175,13 +175,15 @@ namespace DMS_v2.Tests
 			Assert.Equal(new[] { "Information" }, boxes);
 		}
 
-		// A hospital department (selecting a patient resets the referral to the first one), two
+		// A hospital department with its doctor (selecting a patient resets the referral to the first one), two
 		// countries and today's registration 20 of patient P1 with panel PN1 at KL01.
 		void SeedRegistration(string idColumn, string id)
 		{
 			Sql("INSERT INTO COUNTRY VALUES ('MY', 'MALAYSIA'), ('SG', 'SINGAPORE')");
 			Sql("INSERT INTO DEPARTMENT VALUES ('CARD', 'CARDIOLOGY')");
 			Sql("INSERT INTO HOSPITAL_DEPARTMENT VALUES (5, 'RENDATIX', 'CARD')");
+			Sql("INSERT INTO DOCTOR (DOCTOR_ID, NAME) VALUES (50, 'DR LIM')");
+			Sql("INSERT INTO HOSPITAL_DOCTOR VALUES (5, 50, 'CARDIOLOGIST', 'T')");
 			Sql("INSERT INTO PATIENT (PATREGNO, NAME, COUNTRY, NATIONALITY, " + idColumn + ") VALUES ('P1', 'ALI', 'SG', 'MY', @0)", id);
 			Sql("INSERT INTO REGISTRATION VALUES (20, 'P1', 'KL01', NOW(), 'PN1', 'ACME')");
 			Sql("INSERT INTO CLINIC VALUES ('KL01', 'KLINIK KL', 'T')");
@@ -289,6 +291,64 @@ namespace DMS_v2.Tests
 			Select(0);
 			Assert.Equal("DENGUE FEVER", Text("consDIAGNOSIS"));
 			Assert.Equal(new[] { "cough" }, Query("SELECT DIAGNOSIS FROM CONSULTATION WHERE REGISTRATION_ID = 21"));
+		}
+
+		[Fact]
+		public void ASavedLetterIsUpdatedBySavingAgainAndComesBackForEitherTarget()
+		{
+			SeedRegistration("NRIC", "1");
+			Sql("INSERT INTO REGISTRATION (REGISTRATION_ID, PATREGNO, CLINIC_CODE, REGISTER_TIME) VALUES (21, 'P1', 'KL01', NOW() + INTERVAL 1 SECOND)");
+			Start();
+			LogIn();
+			foreach (int row in new[] { 0, 1 }) {
+				Select(row);
+				Tab(4);
+				C<RadioButton>(row == 0 ? "radRefRendatix" : "radRefOtherHosp").Checked = true;
+				C<TextBox>("referTOHOSPITAL").Text = "General Hospital";
+				C<TextBox>("referTODEPT").Text = "Surgery";
+				C<TextBox>("referCONTENTS").Text = "First draft";
+				Click("btnSaveLetter");
+				Assert.Equal("Saved successfully.", Text("referralPrintStatus"));
+				C<TextBox>("referCONTENTS").Text = "Please see " + row;
+				Click("btnSaveLetter");
+				Assert.Equal("Update successfully.", Text("referralPrintStatus"));
+			}
+			Select(0);
+			Tab(4);
+			Assert.Equal("Please see 0 DR LIM True", Text("referCONTENTS") + " " + Text("referTOHOSPENDOCTOR") + " " + C<RadioButton>("radRefRendatix").Checked);
+			Select(1);
+			Tab(4);
+			Assert.Equal("Please see 1 GENERAL HOSPITAL True", Text("referCONTENTS") + " " + Text("referTOHOSPITAL") + " " + C<RadioButton>("radRefOtherHosp").Checked);
+		}
+
+		[Fact]
+		public void APrintedLetterHoldsTheRecipientAndContentsInsideTheTextArea()
+		{
+			SeedRegistration("NRIC", "1");
+			Start();
+			LogIn();
+			Select(0);
+			Tab(4);
+			C<TextBox>("referCONTENTS").Text = "Kindly review";
+			int[] area = { 150, 60, 400, 300 };
+			string[] boxes = { "referralTextTop", "referralTextLeft", "referralTextWidth", "referralTextHeight" };
+			for (int i = 0; i < 4; i++)
+				C<TextBox>(boxes[i]).Text = area[i].ToString();
+			string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+			DateTime printed = DateTime.Now.AddSeconds(-1);
+			Click("btnPrintLetter");
+			string pdf = null;
+			for (int i = 0; i < 60 && pdf == null; i++, System.Threading.Thread.Sleep(500))
+				pdf = Directory.Exists(folder) ? Directory.GetFiles(folder, "*.pdf").FirstOrDefault(f => File.GetLastWriteTime(f) > printed) : null;
+			Assert.NotNull(pdf);
+			System.Diagnostics.Process text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-bbox \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+			var words = System.Text.RegularExpressions.Regex.Matches(text.StandardOutput.ReadToEnd(), "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\" xMax=\"([0-9.]+)\" yMax=\"([0-9.]+)\">([^<]*)<")
+				.Cast<System.Text.RegularExpressions.Match>().ToList();
+			Assert.Matches("DR LIM Patient: ALI, .* Kindly review DR AMINAH$", string.Join(" ", words.Select(w => w.Groups[5].Value)));
+			foreach (var w in words) {
+				float[] box = Enumerable.Range(1, 4).Select(g => float.Parse(w.Groups[g].Value, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+				Assert.True(box[0] >= area[1] && box[2] <= area[1] + area[2] && box[1] >= area[0] && box[3] <= area[0] + area[3], w.Value);
+			}
 		}
 	}
 }
