@@ -247,8 +247,8 @@ namespace DMS_v2
 		}
 		
 		/// <summary>
-		/// Draws the letter inside the text area that option.txt gives: the paper is the clinic's
-		/// letterhead, so nothing else is drawn.
+		/// Draws the letter inside the text area that option.txt gives, in points: the paper is the
+		/// clinic's letterhead, so nothing else is drawn.
 		/// </summary>
 		void PrintReferralPrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
@@ -263,6 +263,7 @@ namespace DMS_v2
 			string letter = System.DateTime.Today.ToString("d MMM yyyy") + "\n\n" + recipient + "\n\n"
 				+ "Patient: " + patientNAME.Text + ", " + lblID.Text + " " + patientID.Text + "\n\n"
 				+ referCONTENTS.Text + "\n\n" + currDoctorName.Text;
+			e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
 			System.Drawing.RectangleF area = new System.Drawing.RectangleF(
 				float.Parse(referralTextLeft.Text), float.Parse(referralTextTop.Text),
 				float.Parse(referralTextWidth.Text), float.Parse(referralTextHeight.Text));

@@ -329,7 +329,7 @@ namespace DMS_v2.Tests
 			LogIn();
 			Select(0);
 			Tab(4);
-			C<TextBox>("referCONTENTS").Text = "Kindly review";
+			C<TextBox>("referCONTENTS").Text = "Kindly review the enclosed history of recurrent chest pain on exertion for further management";
 			int[] area = { 150, 60, 400, 300 };
 			string[] boxes = { "referralTextTop", "referralTextLeft", "referralTextWidth", "referralTextHeight" };
 			for (int i = 0; i < 4; i++)
@@ -344,10 +344,11 @@ namespace DMS_v2.Tests
 			System.Diagnostics.Process text = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "-bbox \"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
 			var words = System.Text.RegularExpressions.Regex.Matches(text.StandardOutput.ReadToEnd(), "xMin=\"([0-9.]+)\" yMin=\"([0-9.]+)\" xMax=\"([0-9.]+)\" yMax=\"([0-9.]+)\">([^<]*)<")
 				.Cast<System.Text.RegularExpressions.Match>().ToList();
-			Assert.Matches("DR LIM Patient: ALI, .* Kindly review DR AMINAH$", string.Join(" ", words.Select(w => w.Groups[5].Value)));
+			Assert.Matches("DR LIM Patient: ALI, .* Kindly review .* further management DR AMINAH$", string.Join(" ", words.Select(w => w.Groups[5].Value)));
 			foreach (var w in words) {
 				float[] box = Enumerable.Range(1, 4).Select(g => float.Parse(w.Groups[g].Value, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
-				Assert.True(box[0] >= area[1] && box[2] <= area[1] + area[2] && box[1] >= area[0] && box[3] <= area[0] + area[3], w.Value);
+				// A glyph's box may reach a little past the layout's edge.
+				Assert.True(box[0] >= area[1] - 1 && box[2] <= area[1] + area[2] + 1 && box[1] >= area[0] - 1 && box[3] <= area[0] + area[3] + 1, w.Value);
 			}
 		}
 	}
