@@ -247,8 +247,9 @@ namespace DMS_v2
 		}
 		
 		/// <summary>
-		/// Draws the letter inside the text area that option.txt gives, in points: the paper is the
-		/// clinic's letterhead, so nothing else is drawn.
+		/// Draws the letter inside the text area that option.txt gives: the paper is the clinic's
+		/// letterhead, so nothing else is drawn. Under Mono the area is in points, and a clip would
+		/// be taken in 1/100 inch, so the text is not clipped.
 		/// </summary>
 		void PrintReferralPrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
@@ -263,12 +264,11 @@ namespace DMS_v2
 			string letter = System.DateTime.Today.ToString("d MMM yyyy") + "\n\n" + recipient + "\n\n"
 				+ "Patient: " + patientNAME.Text + ", " + lblID.Text + " " + patientID.Text + "\n\n"
 				+ referCONTENTS.Text + "\n\n" + currDoctorName.Text;
-			e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
 			System.Drawing.RectangleF area = new System.Drawing.RectangleF(
 				float.Parse(referralTextLeft.Text), float.Parse(referralTextTop.Text),
 				float.Parse(referralTextWidth.Text), float.Parse(referralTextHeight.Text));
 			using (System.Drawing.Font font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSerif, 11)) {
-				e.Graphics.DrawString(letter, font, System.Drawing.Brushes.Black, area);
+				e.Graphics.DrawString(letter, font, System.Drawing.Brushes.Black, area, new System.Drawing.StringFormat(System.Drawing.StringFormatFlags.NoClip));
 			}
 		}
 		void RadRefRendatixCheckedChanged(object sender, System.EventArgs e)
