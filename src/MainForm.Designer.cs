@@ -803,7 +803,7 @@ namespace DMS_v2
 			this.gridQueue.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.gridQueue.Visible = false;
 			this.gridQueue.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridQueueCellContentClick);
-			this.gridQueue.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridQueueCellContentDoubleClick);
+			this.gridQueue.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridQueueCellContentDoubleClick);
 			this.btnSelectPatient.Location = new System.Drawing.Point(10, 585);
 			this.btnSelectPatient.Name = "btnSelectPatient";
 			this.btnSelectPatient.Size = new System.Drawing.Size(155, 28);
@@ -1007,7 +1007,7 @@ namespace DMS_v2
 			this.gridPrevBill.Size = new System.Drawing.Size(620, 220);
 			this.gridPrevBill.ReadOnly = true;
 			this.gridPrevBill.AllowUserToAddRows = false;
-			this.gridPrevBill.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridBillCellContentDoubleClick);
+			this.gridPrevBill.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridBillCellContentDoubleClick);
 			this.btnShowPrevCons.Location = new System.Drawing.Point(5, 230);
 			this.btnShowPrevCons.Name = "btnShowPrevCons";
 			this.btnShowPrevCons.Size = new System.Drawing.Size(150, 25);
