@@ -267,8 +267,9 @@ namespace DMS_v2
 			System.Drawing.RectangleF area = new System.Drawing.RectangleF(
 				float.Parse(referralTextLeft.Text), float.Parse(referralTextTop.Text),
 				float.Parse(referralTextWidth.Text), float.Parse(referralTextHeight.Text));
-			using (System.Drawing.Font font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSerif, 11)) {
-				e.Graphics.DrawString(letter, font, System.Drawing.Brushes.Black, area, new System.Drawing.StringFormat(System.Drawing.StringFormatFlags.NoClip));
+			using (System.Drawing.Font font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSerif, 11))
+			using (System.Drawing.StringFormat format = new System.Drawing.StringFormat(System.Drawing.StringFormatFlags.NoClip)) {
+				e.Graphics.DrawString(letter, font, System.Drawing.Brushes.Black, area, format);
 			}
 		}
 		void RadRefRendatixCheckedChanged(object sender, System.EventArgs e)
