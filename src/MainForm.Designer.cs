@@ -55,9 +55,11 @@ namespace DMS_v2
 							datType.Close();
 						}
 					} catch {
+						referralPrintStatus.Text = "Cannot read the saved letter.";
 					}
 				}
 			} catch {
+				referralPrintStatus.Text = "Cannot read the saved letter.";
 			}
 		}
 		
@@ -117,9 +119,9 @@ namespace DMS_v2
 			string targetHospital = "";
 			if (radRefRendatix.Checked) {
 				DMS_v2.MainForm.record currRefDept = referTOHOSPENDEPT.SelectedItem as DMS_v2.MainForm.record;
-				refDeptID = currRefDept.CODE;
+				refDeptID = currRefDept != null ? currRefDept.CODE : "";
 				
-				if (referTOHOSPENDOCTOR.Visible) {
+				if (referTOHOSPENDOCTOR.Visible && referTOHOSPENDOCTOR.SelectedItem != null) {
 					DMS_v2.MainForm.record currRefDoctor = referTOHOSPENDOCTOR.SelectedItem as DMS_v2.MainForm.record;
 					refDoctorID = currRefDoctor.CODE;
 				} else {
@@ -185,38 +187,42 @@ namespace DMS_v2
 					}
 				}
 			} catch {
-				using (MySql.Data.MySqlClient.MySqlConnection dbcon = new MySql.Data.MySqlClient.MySqlConnection(conn_MEDN)) {
-					MySql.Data.MySqlClient.MySqlCommand cmd = dbcon.CreateCommand();
-					dbcon.Open();
+				try {
+					using (MySql.Data.MySqlClient.MySqlConnection dbcon = new MySql.Data.MySqlClient.MySqlConnection(conn_MEDN)) {
+						MySql.Data.MySqlClient.MySqlCommand cmd = dbcon.CreateCommand();
+						dbcon.Open();
 
-					cmd.CommandText = "UPDATE REF_LETTER "
-						+ "SET DATETIME_LETTER = NOW(), "
-						+ "TO_HOSPITAL_NAME = @targetHospital, "
-						+ "TO_DEPT_NAME = @targetDept, "
-						+ "TO_DEPT_ID = @refDeptID, "
-						+ "TO_DOCTOR_ID = @refDoctorID, "
-						+ "FROM_DOCTOR_ID = @fromDoctorID, "
-						+ "FROM_DOCTOR_NAME = @fromDoctorName, "
-						+ "PATREGNO = @patRegNo, "
-						+ "CONTENT = @content "
-						+ "WHERE REGISTRATION_ID = @registrationId ";
-					cmd.Parameters.AddWithValue("@targetHospital", targetHospital);
-					cmd.Parameters.AddWithValue("@targetDept", targetDept);
-					cmd.Parameters.AddWithValue("@refDeptID", refDeptID);
-					cmd.Parameters.AddWithValue("@refDoctorID", refDoctorID);
-					cmd.Parameters.AddWithValue("@fromDoctorID", currDoctorID.Text);
-					cmd.Parameters.AddWithValue("@fromDoctorName", currDoctorName.Text);
-					cmd.Parameters.AddWithValue("@patRegNo", patientPATREGNO.Text);
-					cmd.Parameters.AddWithValue("@content", referCONTENTS.Text);
-					cmd.Parameters.AddWithValue("@registrationId", REGISTRATION_ID.Text);
-					int res = cmd.ExecuteNonQuery();
-					debugSQL.Text = cmd.CommandText;
+						cmd.CommandText = "UPDATE REF_LETTER "
+							+ "SET DATETIME_LETTER = NOW(), "
+							+ "TO_HOSPITAL_NAME = @targetHospital, "
+							+ "TO_DEPT_NAME = @targetDept, "
+							+ "TO_DEPT_ID = @refDeptID, "
+							+ "TO_DOCTOR_ID = @refDoctorID, "
+							+ "FROM_DOCTOR_ID = @fromDoctorID, "
+							+ "FROM_DOCTOR_NAME = @fromDoctorName, "
+							+ "PATREGNO = @patRegNo, "
+							+ "CONTENT = @content "
+							+ "WHERE REGISTRATION_ID = @registrationId ";
+						cmd.Parameters.AddWithValue("@targetHospital", targetHospital);
+						cmd.Parameters.AddWithValue("@targetDept", targetDept);
+						cmd.Parameters.AddWithValue("@refDeptID", refDeptID);
+						cmd.Parameters.AddWithValue("@refDoctorID", refDoctorID);
+						cmd.Parameters.AddWithValue("@fromDoctorID", currDoctorID.Text);
+						cmd.Parameters.AddWithValue("@fromDoctorName", currDoctorName.Text);
+						cmd.Parameters.AddWithValue("@patRegNo", patientPATREGNO.Text);
+						cmd.Parameters.AddWithValue("@content", referCONTENTS.Text);
+						cmd.Parameters.AddWithValue("@registrationId", REGISTRATION_ID.Text);
+						int res = cmd.ExecuteNonQuery();
+						debugSQL.Text = cmd.CommandText;
 
-					if (res > 0) {
-						referralPrintStatus.Text = "Update successfully.";
-					} else {
-						referralPrintStatus.Text = "Update process failed entirely.";
+						if (res > 0) {
+							referralPrintStatus.Text = "Update successfully.";
+						} else {
+							referralPrintStatus.Text = "Update process failed entirely.";
+						}
 					}
+				} catch {
+					referralPrintStatus.Text = "Saved process failed.";
 				}
 			}
 		}
@@ -257,7 +263,8 @@ namespace DMS_v2
 			if (radRefRendatix.Checked) {
 				DMS_v2.MainForm.record currRefDept = referTOHOSPENDEPT.SelectedItem as DMS_v2.MainForm.record;
 				DMS_v2.MainForm.record currRefDoctor = referTOHOSPENDOCTOR.SelectedItem as DMS_v2.MainForm.record;
-				recipient = getReceiptName(referTOHOSPENDOCTOR.Visible ? currRefDoctor.CODE : "", currRefDept.CODE);
+				recipient = getReceiptName(referTOHOSPENDOCTOR.Visible && currRefDoctor != null ? currRefDoctor.CODE : "",
+					currRefDept != null ? currRefDept.CODE : "");
 			} else {
 				recipient = referTODEPT.Text.ToUpper() + "\n" + referTOHOSPITAL.Text.ToUpper();
 			}

@@ -310,10 +310,13 @@ namespace DMS_v2
                     MyDataReader.Close();
                 }
             }
-            catch { }
+            catch
+            {
+                showMessage("Cannot retrieve patient data [ Reg ID : " + reg_id + " ].");
+            }
 
             // status turns true only if at least one row was read with no exception. Otherwise
-            // none of the follow-on loads run and the form keeps showing the earlier patient.
+            // none of the follow-on loads run and the patient tabs stay hidden.
             if (status)
             {
                 String clinic_code = clinicCode.Text;
@@ -336,7 +339,6 @@ namespace DMS_v2
 
                 toggleReferral(true);
 
-                btnGetAge.Enabled = true;
                 btnCall.Enabled = true;
                 ctlPatientDetails.Visible = true;
                 ctlPatientDetails.SelectedIndex = 0;
@@ -585,7 +587,10 @@ namespace DMS_v2
 
               
           }
-          catch { }
+          catch
+          {
+              showMessage("Cannot read the bill history.");
+          }
 
           
 
@@ -795,10 +800,8 @@ namespace DMS_v2
       private String getPanelGuide(String panelcode, String tablename)
       {
           int count = 0;
-          // Holds at most ten option rows per table. An eleventh row throws inside the read loop,
-          // and the catch then returns the text built so far, which at that point is empty.
-          String[] code = new String[10];
-          String[] desc = new String[10];
+          System.Collections.Generic.List<String> code = new System.Collections.Generic.List<String>();
+          System.Collections.Generic.List<String> desc = new System.Collections.Generic.List<String>();
           String result = "";
 
           try
@@ -817,8 +820,8 @@ namespace DMS_v2
                           {
                               while (dr.Read())
                               {
-                                  code[count] = dr["FIELD_CODE"].ToString();
-                                  desc[count] = dr["NAME"].ToString();
+                                  code.Add(dr["FIELD_CODE"].ToString());
+                                  desc.Add(dr["NAME"].ToString());
                                   count++;
                               }
                           }

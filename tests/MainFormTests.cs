@@ -202,7 +202,7 @@ namespace DMS_v2.Tests
 		}
 
 		[Fact]
-		public void SelectingARegistrationShowsThePatientConsultationPanelAndCurrentBillItems()
+		public void SelectingARegistrationShowsThePatientConsultationPanelAndCurrentBillItemsOrSaysItCannot()
 		{
 			SeedRegistration("NRIC", "800101-14-5555");
 			Sql("INSERT INTO CONSULTATION VALUES (20, 'DR AMINAH', 'urti', 'T', NOW())");
@@ -228,6 +228,11 @@ namespace DMS_v2.Tests
 			Tab(0);
 			Click("btnPatientDetail");
 			Assert.Equal(2, C<TabControl>("ctlPatientDetails").SelectedIndex);
+
+			typeof(MainForm).GetField("conn_MEDN", Members).SetValue(form, Conn.Replace("pwd=dms", "pwd=wrong"));
+			Select(0);
+			Assert.False(C<TabControl>("ctlPatientDetails").Visible);
+			Assert.Equal("Cannot retrieve patient data [ Reg ID : 20 ].", Text("lblMessage"));
 		}
 
 		[Fact]
@@ -298,6 +303,8 @@ namespace DMS_v2.Tests
 		{
 			SeedRegistration("NRIC", "1");
 			Sql("INSERT INTO REGISTRATION (REGISTRATION_ID, PATREGNO, CLINIC_CODE, REGISTER_TIME) VALUES (21, 'P1', 'KL01', NOW() + INTERVAL 1 SECOND)");
+			Sql("INSERT INTO DEPARTMENT VALUES ('DERM', 'DERMATOLOGY')");
+			Sql("INSERT INTO HOSPITAL_DEPARTMENT VALUES (6, 'RENDATIX', 'DERM')");
 			Start();
 			LogIn();
 			foreach (int row in new[] { 0, 1 }) {
@@ -319,6 +326,17 @@ namespace DMS_v2.Tests
 			Select(1);
 			Tab(4);
 			Assert.Equal("Please see 1 GENERAL HOSPITAL True", Text("referCONTENTS") + " " + Text("referTOHOSPITAL") + " " + C<RadioButton>("radRefOtherHosp").Checked);
+
+			// A department with no doctor: the letter comes back with an empty doctor list.
+			Select(0);
+			Tab(4);
+			C<ComboBox>("referTOHOSPENDEPT").SelectedIndex = 1;
+			Click("btnSaveLetter");
+			Select(0);
+			Tab(4);
+			Click("btnSaveLetter");
+			Assert.Equal("Update successfully.", Text("referralPrintStatus"));
+			Assert.Equal(new[] { "6 " }, Query("SELECT TO_DEPT_ID, TO_DOCTOR_ID FROM REF_LETTER WHERE REGISTRATION_ID = 20"));
 		}
 
 		[Fact]
