@@ -424,11 +424,11 @@ namespace DMS_v2
 			if (gridPrevBill.CurrentRow == null) {
 				return;
 			}
-			string prevDate = gridPrevBill.Rows[gridPrevBill.CurrentRow.Index].Cells[0].FormattedValue.ToString();
-			string prevDoctor = gridPrevBill.Rows[gridPrevBill.CurrentRow.Index].Cells[1].FormattedValue.ToString();
+			string prevBillRegNo = gridPrevBill.Rows[gridPrevBill.CurrentRow.Index].Cells[0].FormattedValue.ToString();
+			string prevClinicCode = gridPrevBill.Rows[gridPrevBill.CurrentRow.Index].Cells[1].FormattedValue.ToString();
 
-			if (!showPrevCons(prevDate, prevDoctor, "MEDINETXDB")) {
-				showPrevCons(prevDate, prevDoctor, "MEDINETXDB_BACKUP");
+			if (!showPrevCons(prevBillRegNo, prevClinicCode, "MEDINETXDB")) {
+				showPrevCons(prevBillRegNo, prevClinicCode, "MEDINETXDB_BACKUP");
 			}
 		}
 		void CtlPatientDetailsSelectedIndexChanged(object sender, System.EventArgs e)
@@ -811,7 +811,7 @@ namespace DMS_v2
 			this.gridQueue.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.gridQueue.Visible = false;
 			this.gridQueue.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridQueueCellContentClick);
-			this.gridQueue.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridQueueCellContentDoubleClick);
+			this.gridQueue.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridQueueCellDoubleClick);
 			this.btnSelectPatient.Location = new System.Drawing.Point(10, 585);
 			this.btnSelectPatient.Name = "btnSelectPatient";
 			this.btnSelectPatient.Size = new System.Drawing.Size(155, 28);
@@ -1015,7 +1015,7 @@ namespace DMS_v2
 			this.gridPrevBill.Size = new System.Drawing.Size(620, 220);
 			this.gridPrevBill.ReadOnly = true;
 			this.gridPrevBill.AllowUserToAddRows = false;
-			this.gridPrevBill.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridBillCellContentDoubleClick);
+			this.gridPrevBill.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridPrevBillCellDoubleClick);
 			this.btnShowPrevCons.Location = new System.Drawing.Point(5, 230);
 			this.btnShowPrevCons.Name = "btnShowPrevCons";
 			this.btnShowPrevCons.Size = new System.Drawing.Size(150, 25);

@@ -77,20 +77,19 @@ namespace DMS_v2
 		/// <summary>
 		/// Header clicks arrive with RowIndex -1, so they must be ignored before any Rows lookup.
 		/// </summary>
-		private void GridBillCellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+		private void GridPrevBillCellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
 			if (e.RowIndex < 0) {
 				return;
 			}
-			// Column order matters: column 0 must hold the registration number and column 1 the
-			// registration ID. FormattedValue gives the displayed text.
-			string PATREGNO = gridPrevBill.Rows[e.RowIndex].Cells[0].FormattedValue.ToString();
-			string REGISTRATION_ID = gridPrevBill.Rows[e.RowIndex].Cells[1].FormattedValue.ToString();
-			string DB_NAME = "MEDINETXDB";
+			// Column order matters: column 0 must hold the bill number and column 1 the clinic
+			// code. FormattedValue gives the displayed text.
+			string BILL_REG_NO = gridPrevBill.Rows[e.RowIndex].Cells[0].FormattedValue.ToString();
+			string CLINIC_CODE = gridPrevBill.Rows[e.RowIndex].Cells[1].FormattedValue.ToString();
 			// The backup database is queried only when the lookup in the main database returns
 			// false.
-			if (!showPrevCons(PATREGNO,REGISTRATION_ID,DB_NAME)) {
-				showPrevCons(PATREGNO,REGISTRATION_ID,"MEDINETXDB_BACKUP");
+			if (!showPrevCons(BILL_REG_NO,CLINIC_CODE,"MEDINETXDB")) {
+				showPrevCons(BILL_REG_NO,CLINIC_CODE,"MEDINETXDB_BACKUP");
 			}
 		}
 		
@@ -143,7 +142,7 @@ namespace DMS_v2
 			}
 		}
 		
-		private void GridQueueCellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+		private void GridQueueCellDoubleClick(object sender, DataGridViewCellEventArgs e)
 		{
 			// A negative RowIndex means the header row, which has no queue entry to open.
 			if (e.RowIndex >= 0) {

@@ -274,7 +274,7 @@ namespace DMS_v2.Tests
 			Assert.Equal("URTI DR AMINAH KLINIK KL", Text("txtPrevConsDiagnosis") + " " + Text("txtPrevConsDoctor") + " " + Text("txtPrevConsClinic"));
 			Assert.Equal(new[] { "AMOXICILLIN" }, Rows(C<DataGridView>("gridPrevBillItem"), 5));
 
-			typeof(MainForm).GetMethod("GridBillCellContentDoubleClick", Members).Invoke(form, new object[] { bills, new DataGridViewCellEventArgs(2, 0) });
+			typeof(MainForm).GetMethod("GridPrevBillCellDoubleClick", Members).Invoke(form, new object[] { bills, new DataGridViewCellEventArgs(2, 0) });
 			Assert.Equal("FEVER 10:00:00", Text("txtPrevConsDiagnosis") + " " + Text("txtPrevConsDateTime"));
 			Assert.Equal(new[] { "PARACETAMOL" }, Rows(C<DataGridView>("gridPrevBillItem"), 5));
 		}
