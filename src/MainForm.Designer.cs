@@ -29,30 +29,30 @@ namespace DMS_v2
 					debugSQL.Text = cmd.CommandText;
 					
 					try {
-						using (MySql.Data.MySqlClient.MySqlDataReader datType = cmd.ExecuteReader())
+						using (MySql.Data.MySqlClient.MySqlDataReader dr = cmd.ExecuteReader())
 						{
 
-							if (datType.HasRows)
+							if (dr.HasRows)
 							{
-								while (datType.Read())
+								while (dr.Read())
 								{
-									if (datType["TO_DEPT_NAME"].ToString() == "") {
-										referTOHOSPENDEPT.Text = datType["TO_RENDATIX_DEPT"].ToString().Trim();
-										referTOHOSPENDOCTOR.Text = datType["TO_RENDATIX_DOCTOR"].ToString().Trim();
+									if (dr["TO_DEPT_NAME"].ToString() == "") {
+										referTOHOSPENDEPT.Text = dr["TO_RENDATIX_DEPT"].ToString().Trim();
+										referTOHOSPENDOCTOR.Text = dr["TO_RENDATIX_DOCTOR"].ToString().Trim();
 										referTOHOSPENDOCTOR.Visible = true;
 										radRefRendatix.Checked = true;
 									} else {
-										referTODEPT.Text = datType["TO_DEPT_NAME"].ToString();
-										referTOHOSPITAL.Text = datType["TO_HOSPITAL_NAME"].ToString();
+										referTODEPT.Text = dr["TO_DEPT_NAME"].ToString();
+										referTOHOSPITAL.Text = dr["TO_HOSPITAL_NAME"].ToString();
 										radRefOtherHosp.Checked = true;
 									}
 									
-									referCONTENTS.Text = datType["CONTENT"].ToString();
-									referFROMNAME.Text = datType["FROM_DOCTOR_NAME"].ToString();
+									referCONTENTS.Text = dr["CONTENT"].ToString();
+									referFROMNAME.Text = dr["FROM_DOCTOR_NAME"].ToString();
 								}
 							}
 							
-							datType.Close();
+							dr.Close();
 						}
 					} catch {
 						referralPrintStatus.Text = "Cannot read the saved letter.";
@@ -63,12 +63,12 @@ namespace DMS_v2
 			}
 		}
 		
-		private string getReceiptName(string doctor_id, string dept_code)
+		private string getRecipientName(string doctor_id, string hosp_dept_id)
 		{
-			string sqlRemark = "";
-			string str = "";
+			string recipientName = "";
+			string doctorFilter = "";
 			if (doctor_id != "") {
-				str = "AND DOCTOR.DOCTOR_ID = @doctorId ";
+				doctorFilter = "AND DOCTOR.DOCTOR_ID = @doctorId ";
 			}
 			
 			try {
@@ -85,30 +85,30 @@ namespace DMS_v2
 						+ "WHERE HOSPITAL_DEPARTMENT.HOSP_CODE = 'RENDATIX' "
 						+"AND HOSPITAL_DEPARTMENT.DEPT_CODE = DEPARTMENT.DEPT_CODE "
 						+ "AND HOSPITAL_DEPARTMENT.HOSPITAL_DEPT_ID = @deptCode "
-						+ str;
-					cmd.Parameters.AddWithValue("@deptCode", dept_code);
+						+ doctorFilter;
+					cmd.Parameters.AddWithValue("@deptCode", hosp_dept_id);
 					cmd.Parameters.AddWithValue("@doctorId", doctor_id);
 					debugSQL.Text = cmd.CommandText;
 					
-					MySql.Data.MySqlClient.MySqlDataReader datType = cmd.ExecuteReader();
+					MySql.Data.MySqlClient.MySqlDataReader dr = cmd.ExecuteReader();
 
-					if (datType.HasRows)
+					if (dr.HasRows)
 					{
-						while (datType.Read())
+						while (dr.Read())
 						{
-							if (datType["DOC_NAME"].ToString() == "") {
-								sqlRemark = datType["DEPT_NAME"].ToString().ToUpper();
+							if (dr["DOC_NAME"].ToString() == "") {
+								recipientName = dr["DEPT_NAME"].ToString().ToUpper();
 							} else {
-								sqlRemark = datType["DOC_NAME"].ToString().ToUpper();
+								recipientName = dr["DOC_NAME"].ToString().ToUpper();
 							}
 						}
 					}
 					
-					datType.Close();
+					dr.Close();
 				}
 			} catch {
 			}
-			return sqlRemark;
+			return recipientName;
 		}
 		
 		private void saveReferral() {
@@ -263,7 +263,7 @@ namespace DMS_v2
 			if (radRefRendatix.Checked) {
 				DMS_v2.MainForm.record currRefDept = referTOHOSPENDEPT.SelectedItem as DMS_v2.MainForm.record;
 				DMS_v2.MainForm.record currRefDoctor = referTOHOSPENDOCTOR.SelectedItem as DMS_v2.MainForm.record;
-				recipient = getReceiptName(referTOHOSPENDOCTOR.Visible && currRefDoctor != null ? currRefDoctor.CODE : "",
+				recipient = getRecipientName(referTOHOSPENDOCTOR.Visible && currRefDoctor != null ? currRefDoctor.CODE : "",
 					currRefDept != null ? currRefDept.CODE : "");
 			} else {
 				recipient = referTODEPT.Text.ToUpper() + "\n" + referTOHOSPITAL.Text.ToUpper();
@@ -319,15 +319,15 @@ namespace DMS_v2
 							+ "ORDER BY DOCTOR.NAME";
 						cmd.Parameters.AddWithValue("@hospDeptId", tmpHospDept.CODE);
 
-						using (MySql.Data.MySqlClient.MySqlDataReader datType = cmd.ExecuteReader())
+						using (MySql.Data.MySqlClient.MySqlDataReader dr = cmd.ExecuteReader())
 						{
-							if (datType.HasRows)
+							if (dr.HasRows)
 							{
-								while (datType.Read())
+								while (dr.Read())
 								{
 									DMS_v2.MainForm.record newItem = new DMS_v2.MainForm.record(
-										datType["DOC_NAME"].ToString(),
-										datType["DOCTOR_ID"].ToString()
+										dr["DOC_NAME"].ToString(),
+										dr["DOCTOR_ID"].ToString()
 									);
 									referTOHOSPENDOCTOR.Items.Add(newItem);
 									newItem = null;
@@ -361,14 +361,14 @@ namespace DMS_v2
 						cmd.Parameters.AddWithValue("@doctorId", tmpHospDoc.CODE);
 						cmd.Parameters.AddWithValue("@hospDeptId", tmpHospDept.CODE);
 
-						using (MySql.Data.MySqlClient.MySqlDataReader datType = cmd.ExecuteReader())
+						using (MySql.Data.MySqlClient.MySqlDataReader dr = cmd.ExecuteReader())
 						{
-							if (datType.HasRows)
+							if (dr.HasRows)
 							{
-								while (datType.Read())
+								while (dr.Read())
 								{
-									referTODOCTORINFO.Text = datType["CERTIFICATION"].ToString()
-										+ "\n" + datType["POSITION"].ToString();
+									referTODOCTORINFO.Text = dr["CERTIFICATION"].ToString()
+										+ "\n" + dr["POSITION"].ToString();
 								}
 							} else {
 								referTODOCTORINFO.Text = "----";
