@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -216,9 +217,7 @@ namespace DMS_v2
                     // The debug box shows the statement with the @reg_id placeholder, not the
                     // bound value.
                     debugSQL.Text = cmd.CommandText;
-                    ArrayList result = new ArrayList();
-                    MySqlDataReader MyDataReader;
-                    MyDataReader = cmd.ExecuteReader();
+                    MySqlDataReader MyDataReader = cmd.ExecuteReader();
                     if (MyDataReader.HasRows)
                     {
                         // Only one row is expected for a registration. If the joins return
@@ -319,8 +318,7 @@ namespace DMS_v2
             // none of the follow-on loads run and the patient tabs stay hidden.
             if (status)
             {
-                String clinic_code = clinicCode.Text;
-                showBillItem(consBillRegNo.Text, clinic_code, gridCurrBillItem, "MEDINETXDB");
+                showBillItem(consBillRegNo.Text, clinicCode.Text, gridCurrBillItem, "MEDINETXDB");
                 showBill(patientPATREGNO.Text);
                 // The panel fields and the panel guide are cleared on every selection. The guide
                 // stays hidden until showPanel runs for this registration's panel code.
@@ -438,13 +436,12 @@ namespace DMS_v2
 
       private void showBill(String patregno)
       {
-          int count = 0;
           String duration;
           String date_from;
           String date_until;
 
 
-          int ord1 = 0, ord2 = 0;
+          int ordBillRegNo = 0, ordClinicCode = 0;
 
           ArrayList result = new ArrayList();
           // The previous-consultation details stay hidden until a past bill is picked.
@@ -468,9 +465,6 @@ namespace DMS_v2
                           {
                               while (dr.Read())
                               {
-                                  count++;
-
-                                  //if1
                                   if (!dr.IsDBNull(dr.GetOrdinal("MC_DURATION")))
                                   {
                                       duration = dr["MC_DURATION"].ToString() + " day";
@@ -487,7 +481,6 @@ namespace DMS_v2
 
 
                                   String diagnosis;
-                                  //if 2
                                   if (dr["DIAGNOSIS"].ToString() == dr["DOC_DIAGNOSIS"].ToString())
                                   {
                                       diagnosis = dr["DIAGNOSIS"].ToString().ToUpper();
@@ -516,8 +509,8 @@ namespace DMS_v2
                                   // used as grid column indexes, which holds only while the bill
                                   // constructor's first two values stay at the first two grid
                                   // columns.
-                                  ord1 = dr.GetOrdinal("BILL_REG_NO");
-                                  ord2 = dr.GetOrdinal("CLINIC_CODE");
+                                  ordBillRegNo = dr.GetOrdinal("BILL_REG_NO");
+                                  ordClinicCode = dr.GetOrdinal("CLINIC_CODE");
                               }
                           }
                       }
@@ -533,9 +526,6 @@ namespace DMS_v2
                           {
                               while (dr.Read())
                               {
-                                  count++;
-
-                                  //if1
                                   if (!dr.IsDBNull(dr.GetOrdinal("MC_DURATION")))
                                   {
                                       duration = dr["MC_DURATION"].ToString() + " day";
@@ -552,7 +542,6 @@ namespace DMS_v2
 
 
                                   String diagnosis;
-                                  //if 2
                                   if (dr["DIAGNOSIS"].ToString() == dr["DOC_DIAGNOSIS"].ToString())
                                   {
                                       diagnosis = dr["DIAGNOSIS"].ToString().ToUpper();
@@ -577,8 +566,8 @@ namespace DMS_v2
                                       date_until,
                                       dr["DOCTOR_NAME"].ToString()
                                       ));
-                                  ord1 = dr.GetOrdinal("BILL_REG_NO");
-                                  ord2 = dr.GetOrdinal("CLINIC_CODE");
+                                  ordBillRegNo = dr.GetOrdinal("BILL_REG_NO");
+                                  ordClinicCode = dr.GetOrdinal("CLINIC_CODE");
                               }
                           }
                       }
@@ -602,8 +591,8 @@ namespace DMS_v2
           {
               // Hides the bill number and clinic code columns. They stay in each bill object, so a
               // selected row can still supply them when its previous consultation is looked up.
-              gridPrevBill.Columns[ord1].Visible = false;
-              gridPrevBill.Columns[ord2].Visible = false;
+              gridPrevBill.Columns[ordBillRegNo].Visible = false;
+              gridPrevBill.Columns[ordClinicCode].Visible = false;
           }
 
       }
@@ -628,9 +617,7 @@ namespace DMS_v2
                   cmd.Parameters.AddWithValue("@clinic_code", clinic_code);
                   debugSQL.Text = cmd.CommandText;
 
-                  ArrayList result = new ArrayList();
-                  MySqlDataReader MyDataReader;
-                  MyDataReader = cmd.ExecuteReader();
+                  MySqlDataReader MyDataReader = cmd.ExecuteReader();
                   if (MyDataReader.HasRows)
                   {
                       grpPrevConsDetails.Visible = true;
@@ -698,8 +685,7 @@ namespace DMS_v2
 
 
                   ArrayList result = new ArrayList();
-                  MySqlDataReader MyDataReader;
-                  MyDataReader = cmd.ExecuteReader();
+                  MySqlDataReader MyDataReader = cmd.ExecuteReader();
                   if (MyDataReader.HasRows)
                   {
                       // Showing a non-empty item list also makes the previous-consultation group
@@ -799,9 +785,8 @@ namespace DMS_v2
 
       private String getPanelGuide(String panelcode, String tablename)
       {
-          int count = 0;
-          System.Collections.Generic.List<String> code = new System.Collections.Generic.List<String>();
-          System.Collections.Generic.List<String> desc = new System.Collections.Generic.List<String>();
+          List<String> code = new List<String>();
+          List<String> desc = new List<String>();
           String result = "";
 
           try
@@ -822,23 +807,20 @@ namespace DMS_v2
                               {
                                   code.Add(dr["FIELD_CODE"].ToString());
                                   desc.Add(dr["NAME"].ToString());
-                                  count++;
                               }
                           }
                       }
 
-                      MySqlDataReader MyDataReader;
-
                       // Added once and reused, since only CommandText changes for each option
                       // column.
                       cmd.Parameters.AddWithValue("@panelcode", panelcode);
-                      for (int it = 0; it < count; it++)
+                      for (int it = 0; it < code.Count; it++)
                       {
                           // Both the column name and the table name come from strings, not
                           // parameters. The column names are read from COMPANY_PANEL_OPTION and
                           // the table name is supplied by the caller.
                           cmd.CommandText = "SELECT  " + code[it] + " FROM " + tablename + " WHERE PANEL_CODE= @panelcode ";
-                          using(MyDataReader = cmd.ExecuteReader())
+                          using (MySqlDataReader MyDataReader = cmd.ExecuteReader())
                           {
                               if (MyDataReader.HasRows)
                               {
