@@ -118,11 +118,11 @@ namespace DMS_v2
 			string targetDept = "";
 			string targetHospital = "";
 			if (radRefRendatix.Checked) {
-				DMS_v2.MainForm.record currRefDept = referTOHOSPENDEPT.SelectedItem as DMS_v2.MainForm.record;
+				record currRefDept = referTOHOSPENDEPT.SelectedItem as record;
 				refDeptID = currRefDept != null ? currRefDept.CODE : "";
 				
 				if (referTOHOSPENDOCTOR.Visible && referTOHOSPENDOCTOR.SelectedItem != null) {
-					DMS_v2.MainForm.record currRefDoctor = referTOHOSPENDOCTOR.SelectedItem as DMS_v2.MainForm.record;
+					record currRefDoctor = referTOHOSPENDOCTOR.SelectedItem as record;
 					refDoctorID = currRefDoctor.CODE;
 				} else {
 					refDoctorID = "";
@@ -261,8 +261,8 @@ namespace DMS_v2
 		{
 			string recipient;
 			if (radRefRendatix.Checked) {
-				DMS_v2.MainForm.record currRefDept = referTOHOSPENDEPT.SelectedItem as DMS_v2.MainForm.record;
-				DMS_v2.MainForm.record currRefDoctor = referTOHOSPENDOCTOR.SelectedItem as DMS_v2.MainForm.record;
+				record currRefDept = referTOHOSPENDEPT.SelectedItem as record;
+				record currRefDoctor = referTOHOSPENDOCTOR.SelectedItem as record;
 				recipient = getRecipientName(referTOHOSPENDOCTOR.Visible && currRefDoctor != null ? currRefDoctor.CODE : "",
 					currRefDept != null ? currRefDept.CODE : "");
 			} else {
@@ -310,7 +310,7 @@ namespace DMS_v2
 				using (MySql.Data.MySqlClient.MySqlConnection dbcon = new MySql.Data.MySqlClient.MySqlConnection(conn_MEDN)) {
 					dbcon.Open();
 					using (MySql.Data.MySqlClient.MySqlCommand cmd = dbcon.CreateCommand()) {
-						DMS_v2.MainForm.record tmpHospDept = referTOHOSPENDEPT.SelectedItem as DMS_v2.MainForm.record;
+						record tmpHospDept = referTOHOSPENDEPT.SelectedItem as record;
 						cmd.CommandText = "SELECT DOCTOR.DOCTOR_ID, DOCTOR.NAME AS DOC_NAME "
 							+ "FROM HOSPITAL_DOCTOR, DOCTOR "
 							+ "WHERE HOSPITAL_DOCTOR.HOSPITAL_DEPT_ID = @hospDeptId "
@@ -325,12 +325,11 @@ namespace DMS_v2
 							{
 								while (dr.Read())
 								{
-									DMS_v2.MainForm.record newItem = new DMS_v2.MainForm.record(
+									record newItem = new record(
 										dr["DOC_NAME"].ToString(),
 										dr["DOCTOR_ID"].ToString()
 									);
 									referTOHOSPENDOCTOR.Items.Add(newItem);
-									newItem = null;
 								}
 								referTOHOSPENDOCTOR.Visible = true;
 								referTOHOSPENDOCTOR.SelectedIndex = 0;
@@ -351,8 +350,8 @@ namespace DMS_v2
 				using (MySql.Data.MySqlClient.MySqlConnection dbcon = new MySql.Data.MySqlClient.MySqlConnection(conn_MEDN)) {
 					dbcon.Open();
 					using (MySql.Data.MySqlClient.MySqlCommand cmd = dbcon.CreateCommand()) {
-						DMS_v2.MainForm.record tmpHospDept = referTOHOSPENDEPT.SelectedItem as DMS_v2.MainForm.record;
-						DMS_v2.MainForm.record tmpHospDoc = referTOHOSPENDOCTOR.SelectedItem as DMS_v2.MainForm.record;
+						record tmpHospDept = referTOHOSPENDEPT.SelectedItem as record;
+						record tmpHospDoc = referTOHOSPENDOCTOR.SelectedItem as record;
 						cmd.CommandText = "SELECT DOCTOR.CERTIFICATION, HOSPITAL_DOCTOR.POSITION "
 							+ "FROM DOCTOR, HOSPITAL_DOCTOR WHERE "
 							+ "DOCTOR.DOCTOR_ID = @doctorId "
